@@ -51,6 +51,8 @@ namespace DalreFen.DaneFaktury
         /// With no number given this takes the previous value plus one, so 50022.
         /// </summary>
         [Description("oo")]
-        Vat00
+        Vat00,
+        [Description("---")]
+        Brak = 1000
     }
 }
