@@ -16,9 +16,9 @@ namespace DalreFen.DaneFaktury
             decimal d;
             var str = s;
 
-            // Only distinct punctuation characters are counted, so "1.234.567" gives one separator
-            // and "31.218,20" gives two.
-            var separatorsList = s.Where(x => char.IsPunctuation(x)).Distinct();
+            // Only distinct punctuation characters other than the minus sign are counted, so
+            // "1.234.567" gives one separator and "-31.218,20" gives two.
+            var separatorsList = s.Where(x => char.IsPunctuation(x) && x != '-').Distinct();
             var cnt = separatorsList.Count(); // co najwyzej dwie rÃ³Å¼ne wartoÅ›ci separatorÃ³w, przecinek, kropka!
 
             try
