@@ -1,4 +1,5 @@
 using DalreFen.DaneFaktury;
+using DalreFen.DaneFaktury.HelperItems;
 
 using Xunit;
 
@@ -9,19 +10,8 @@ namespace DalreFen.DaneFaktury.Tests
         [Fact]
         public void SerializeObject_DeserializeXml_KeepsTheValues()
         {
-            var faktura = new Faktura { Typ = RejestrTyp.Zakup, Currency = "PLN" };
-            faktura.Kontrahent.NIP = "5260250274";
-            faktura.Kontrahent.Nazwa = "Sprzedawca Sp. z o.o.";
-            faktura.Kontrahent2.NIP = "7010001454";
-            faktura.NrFaktury.NrFaktury = "FV/1/2024";
-            faktura.Data.Data = "05.03.2024";
-            faktura.Platnosc.Platnosc = "przelew";
-            faktura.Termin.Name = "19.03.2024";
-            faktura.PozycjeFvat.PozycjaNr = new[]
-            {
-                new NrPozycjiClass { LpPozycji = 1, KwotaNetto = 100.00m, KwotaVat = 23.00m, StawkaVatMob = StawkaVatMob.Brak }
-            };
-            faktura.NrFaktury.SetPosition(new HelperItems.PositionItem { X = 0.5f, PageNr = 2 });
+            var faktura = Faktury.Kompletna();
+            faktura.NrFaktury.SetPosition(new PositionItem { X = 0.5f, PageNr = 2 });
 
             string xml = Faktura.SerializeObject(faktura);
             Faktura wczytana = Faktura.DeserializeXml(xml);
@@ -39,6 +29,31 @@ namespace DalreFen.DaneFaktury.Tests
             Assert.Equal(100.00m, pozycja.KwotaNetto);
             Assert.Equal(23.00m, pozycja.KwotaVat);
             Assert.Equal(StawkaVatMob.Brak, pozycja.StawkaVatMob);
+        }
+
+        [Fact]
+        public void SerializeObject_WhatTheSerializerCannotWrite_GivesEmptyText()
+        {
+            var faktura = Faktury.Kompletna();
+            faktura.WaluteId = new System.Text.StringBuilder("PLN");
+
+            Assert.Equal(string.Empty, Faktura.SerializeObject(faktura));
+        }
+
+        [Fact]
+        public void DeserializeXml_TextThatIsNotXml_GivesAnEmptyInvoiceWithAllItsParts()
+        {
+            Faktura faktura = Faktura.DeserializeXml("to nie jest XML");
+
+            Assert.NotNull(faktura.Kontrahent);
+            Assert.NotNull(faktura.Kontrahent2);
+            Assert.NotNull(faktura.Data);
+            Assert.NotNull(faktura.NrFaktury);
+            Assert.NotNull(faktura.Platnosc);
+            Assert.NotNull(faktura.Termin);
+            Assert.Empty(faktura.PozycjeFvat.PozycjaNr);
+            Assert.Empty(faktura.KodyJpkVAT);
+            Assert.False(faktura.FakturaOK());
         }
     }
 }
