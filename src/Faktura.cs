@@ -27,7 +27,7 @@ namespace DalreFen.DaneFaktury
         /// Day comes before month in every format with a four-digit year at the end, so
         /// "05/03/2024" means 5 March 2024.
         /// </summary>
-        readonly string[] formats = new[] {"d/M/yyyy","dd/MM/yyyy", "dd-MM-yyyy", "dd-M-yyyy", "yy-MM-dd", "yyyy-MM-dd", "dd.MM.yyyy", "yy.MM.dd", "dd.MM.yy", "d-MM-yyyy" };
+        readonly string[] formats = new[] {"d/M/yyyy","dd/MM/yyyy", "dd-MM-yyyy", "dd-M-yyyy", "yy-MM-dd", "yyyy-MM-dd", "dd.MM.yyyy", "dd.MM.yy", "yy.MM.dd", "d-MM-yyyy" };
 
         [XmlElement("data")]
         [IgnoreCompare(true)]

@@ -15,7 +15,7 @@ namespace DalreFen.DaneFaktury
         /// <summary>
         /// Must match the formats in DataElement, so both dates are read the same way.
         /// </summary>
-        readonly string[] formats = new[] { "d/M/yyyy", "dd/MM/yyyy", "dd-MM-yyyy", "dd-M-yyyy", "yy-MM-dd", "yyyy-MM-dd", "dd.MM.yyyy", "yy.MM.dd", "dd.MM.yy", "d-MM-yyyy" };
+        readonly string[] formats = new[] { "d/M/yyyy", "dd/MM/yyyy", "dd-MM-yyyy", "dd-M-yyyy", "yy-MM-dd", "yyyy-MM-dd", "dd.MM.yyyy", "dd.MM.yy", "yy.MM.dd", "d-MM-yyyy" };
         
         [XmlText()]
         public string Name { get; set; } = string.Empty;

@@ -11,6 +11,7 @@ namespace DalreFen.DaneFaktury.Tests
         [Theory]
         [InlineData("05/03/2024")]
         [InlineData("05.03.2024")]
+        [InlineData("05.03.24")]
         [InlineData("2024-03-05")]
         public void DataVal_ReadsTheDayFirst(string text)
         {
