@@ -162,7 +162,7 @@ namespace DalreFen.DaneFaktury
 
 
         /// <summary>
-        /// rejestr zakupu/sprzedaÅ¼y, ktÃ³ry byÅ‚ w uÅ¼yciu, gdy wychodzimy z OCR-a (w momencie zapisania faktury) - przechowywana Å¼eby nie byÅ‚o problemÃ³w z domyÅ›lnym rejestrem w przypadku zmiany null
+        /// rejestr zakupu/sprzedaży, który był w użyciu, gdy wychodzimy z OCR-a (w momencie zapisania faktury) - przechowywana żeby nie było problemów z domyślnym rejestrem w przypadku zmiany null
         /// </summary>
         [XmlElement("Rejestr")]
         public string Rejestr { get; set; } = string.Empty;
@@ -412,7 +412,7 @@ namespace DalreFen.DaneFaktury
         }
 
         /// <summary>
-        /// Metoda serializuje Object do zwyklego stringa, kt√≥rego potem mozesz stracic w javie lub innym zrodle
+        /// Metoda serializuje Object do zwyklego stringa, którego potem mozesz stracic w javie lub innym zrodle
         /// </summary>
         /// <param name="f"></param>
         /// <returns></returns>
@@ -434,7 +434,7 @@ namespace DalreFen.DaneFaktury
         }
 
         /// <summary>
-        /// Metoda deserializuje wczeÅ›niej zserializowany obiekt do Faktura 
+        /// Metoda deserializuje wcześniej zserializowany obiekt do Faktura 
         /// </summary>
         /// <param name="xml"></param>
         /// <returns></returns>

@@ -73,7 +73,7 @@ namespace DalreFen.DaneFaktury
         public string Powiat { get; set; } = string.Empty;
 
         /// <summary>
-        /// Czy istnieje nowopowstaĹ‚y kontrahent
+        /// Czy istnieje nowopowstały kontrahent
         /// </summary>
         [XmlElement("is_new")]
         [IgnoreCompare(true)]

@@ -43,12 +43,12 @@ namespace DalreFen.DaneFaktury
         public string StawkaVatTxt { get { return StawkaVatMob.StawkaVatString(); } }
 
         /// <summary>
-        /// eva id wartoÅ›ci rodzaju zakupu
+        /// eva id wartości rodzaju zakupu
         /// </summary>
         public int RodzajZakupId { get; set; }
 
         /// <summary>
-        /// eva id wartoÅ›ci raduzaju zakupu
+        /// eva id wartości raduzaju zakupu
         /// </summary>
         public int OdlcizeniaVatId { get; set; }
 

@@ -19,7 +19,7 @@ namespace DalreFen.DaneFaktury
             // Only distinct punctuation characters other than the minus sign are counted, so
             // "1.234.567" gives one separator and "-31.218,20" gives two.
             var separatorsList = s.Where(x => char.IsPunctuation(x) && x != '-').Distinct();
-            var cnt = separatorsList.Count(); // co najwyzej dwie rÃ³Å¼ne wartoÅ›ci separatorÃ³w, przecinek, kropka!
+            var cnt = separatorsList.Count(); // co najwyzej dwie różne wartości separatorów, przecinek, kropka!
 
             try
             {

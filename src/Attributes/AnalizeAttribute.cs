@@ -39,7 +39,7 @@ namespace DalreFen.DaneFaktury
         DataWystawienia,        // Data wystawienia faktury
         DataDostawy,             // Data wykonania uslugi
         TerminPlatnosci,            // Termin platnosci
-        FormaPlatnosci,                    // Forma platnoÅ›ci
+        FormaPlatnosci,                    // Forma platności
         PozycjeVat,                     // Pozycje VAT
         NrRejestracyjny,                // Numer rejestracyjny
         Korekta,                        // Czy jest to korekta

@@ -8,17 +8,17 @@ namespace DalreFen.DaneFaktury.HelperItems
     public class PositionItem
     {
         /// <summary>
-        /// DÅ‚ugosc w procentch
+        /// Długosc w procentch
         /// </summary>
         public float X { get; set; }
 
         /// <summary>
-        /// DÅ‚ugosc w procentch
+        /// Długosc w procentch
         /// </summary>
         public float Y { get; set; }
 
         /// <summary>
-        /// DÅ‚ugosc w procentch
+        /// Długosc w procentch
         /// </summary>
         public float Width { get; set; }
 
@@ -28,7 +28,7 @@ namespace DalreFen.DaneFaktury.HelperItems
         public float Height { get; set; }
 
         /// <summary>
-        /// Nr strony, na ktÃ³rej znajduje sie dana wartoÅ›Ä‡
+        /// Nr strony, na której znajduje sie dana wartość
         /// </summary>
         public int PageNr { get; set; }
 
