@@ -44,7 +44,7 @@ namespace DalreFen.DaneFaktury
 
                 // Returns null for text that matches no format, so callers must treat null as "no
                 // date" and not as an error.
-                if (DateTime.TryParseExact(Data.ToString(), formats, new System.Globalization.CultureInfo("pl-PL"), System.Globalization.DateTimeStyles.None, out DateTime result))
+                if (DateTime.TryParseExact(Data, formats, new System.Globalization.CultureInfo("pl-PL"), System.Globalization.DateTimeStyles.None, out DateTime result))
                 {
                     return result;
                 }
@@ -405,7 +405,7 @@ namespace DalreFen.DaneFaktury
 
                 return res;
             }
-            catch(Exception e)
+            catch(Exception)
             {
                 return false;
             }
@@ -427,7 +427,7 @@ namespace DalreFen.DaneFaktury
                 serializer.Serialize(sww, f);
                 return sww.ToString();
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return string.Empty;
             }

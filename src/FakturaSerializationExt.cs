@@ -30,10 +30,9 @@ namespace DalreFen.DaneFaktury
             {
                 using var strReader = new StringReader(xml);
                 using var reader = XmlReader.Create(strReader, _settings);
-                var result = (Faktura)_serializer.Deserialize(reader);
-                return result;
+                return (Faktura)_serializer.Deserialize(reader);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return new Faktura();
             }

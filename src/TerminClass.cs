@@ -1,7 +1,6 @@
 using DalreFen.DaneFaktury.Attributes;
 
 using System;
-using System.ComponentModel.Design;
 using System.Globalization;
 using System.Xml.Serialization;
 

@@ -13,7 +13,6 @@ namespace DalreFen.DaneFaktury
     {
         public static  bool DecimalTryParse(string s, out decimal val)
         {
-            decimal d;
             var str = s;
 
             // Only distinct punctuation characters other than the minus sign are counted, so
@@ -57,9 +56,7 @@ namespace DalreFen.DaneFaktury
                 
                 // The invariant culture expects a dot as the decimal mark and a comma as the
                 // thousands separator; the steps above bring the text to that form.
-                d = decimal.Parse(str, nfi);
-
-                val = d;
+                val = decimal.Parse(str, nfi);
                 return true;
             }
             catch
