@@ -377,24 +377,24 @@ namespace DalreFen.DaneFaktury
         {
             try
             {
-                bool ff = true;
+                bool pozycjeOk = true;
 
                 // With no lines the indexing below throws, and the catch turns that into false.
                 if (PozycjeFvat.PozycjaNr.Length == 0)
                 {
-                    ff = false;
+                    pozycjeOk = false;
                 }
 
                 if (PozycjeFvat.PozycjaNr[0].KwotaNetto == 0)
                 {
-                    ff = false;
+                    pozycjeOk = false;
                 }
 
                 bool res = Data.DataVal != null
                     && NrFaktury.FlagaNrFaktury
                     && Platnosc.FlagaPlatnosc
                     && Kontrahent.FlagaNip
-                    && ff;
+                    && pozycjeOk;
 
                 // A due date is required only when the payment form is exactly "przelew"; the
                 // comparison is case-sensitive.
